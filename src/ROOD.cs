@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public partial class ROOD : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        spawnTransform = this.gameObject.GetComponent<Transform>();
+        // Cubee must carry a Cube component, because its count is read every physics step.
+        cubeScript = Cubee.GetComponent<Cube>();
+    }
+
+    // Update is called once per frame
+    void FixedUpdate()
+    {
+        if (cubeScript.pressCount % 2 == 0)
+        {
+            // Spawns a road piece half a unit below every physics step, and none is removed here.
+            Instantiate(ROO5D, spawnTransform.transform.position + Vector3.down * 0.5f , this.gameObject.transform.rotation );
+        }
+        else
+        {
+            Instantiate(ROO5D, spawnTransform.transform.position + Vector3.down * 0.5f, this.gameObject.transform.rotation );
+
+        }
+
+    }
+
+
+}
