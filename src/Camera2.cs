@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class Camera2 : MonoBehaviour
 {
+    public Transform target;
+    public float smothing;
+    public Vector3 offset;
+
     public Camera2()
     {
         smothing = 1.0f;

@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class CameraSwitchViewOnCollision : MonoBehaviour
 {
+    public GameObject CAM;
+    public GameObject CBM;
+    Camera2 CC;
+    Transform DD;
+    Transform EE;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class CameraTightenOnCollision : MonoBehaviour
 {
+    public GameObject CAM;
+    Camera2 CC;
+
     // Start is called before the first frame update
     void Start()
     {

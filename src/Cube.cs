@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class Cube : MonoBehaviour
 {
+    public int pressCount;
+    Rigidbody CUBE;
+    Transform cubeTransform;
     
     public Cube()
     {

@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class LineSpawner : MonoBehaviour
 {
+    public GameObject Cubee;
+    public GameObject LINE;
+    public GameObject L1Ne;
+    Transform spawnTransform;
+    Cube cubeScript;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class ROOD : MonoBehaviour
 {
+    public GameObject Cubee;
+    public GameObject ROO5D;
+    Transform spawnTransform;
+    Cube cubeScript;
+
     // Start is called before the first frame update
     void Start()
     {

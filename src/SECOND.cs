@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class SECOND : MonoBehaviour
 {
+    public Transform targt;
+    public Transform tube;
+    int s;
+    Vector3 ofset;
+
     // Start is called before the first frame update
     void Start()
     {

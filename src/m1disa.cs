@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class m1disa : MonoBehaviour
 {
+    public GameObject duixiang;
+    float dropTriggered;
+    Transform droppingTransform;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class shangsheng : MonoBehaviour
 {
+    float riseTriggered;
+    Transform risingTransform;
+
     // Start is called before the first frame update
     void Start()
     {
