@@ -3,12 +3,12 @@ using UnityEngine;
 public partial class CameraCloseUpOnCollision : MonoBehaviour
 {
     public GameObject CAM;
-    Camera2 CC;
+    Camera2 cameraScript;
 
     // Start is called before the first frame update
     void Start()
     {
-        CC = CAM.GetComponent<Camera2>();
+        cameraScript = CAM.GetComponent<Camera2>();
     }
 
     // Update is called once per frame
@@ -20,8 +20,8 @@ public partial class CameraCloseUpOnCollision : MonoBehaviour
     void OnCollisionEnter()
     {
 
-        CC.smothing = 4;
+        cameraScript.smothing = 4;
         // Shrinks the offset to a tenth, so a second hit leaves 0.01.
-        CC.offset = CC.offset * 0.1f;
+        cameraScript.offset = cameraScript.offset * 0.1f;
     }
 }

@@ -3,12 +3,12 @@ using UnityEngine;
 public partial class CameraPullBackOnCollision : MonoBehaviour
 {
     public GameObject CAM;
-    Camera2 CC;
+    Camera2 cameraScript;
 
     // Start is called before the first frame update
     void Start()
     {
-        CC = CAM.GetComponent<Camera2>();
+        cameraScript = CAM.GetComponent<Camera2>();
     }
 
     // Update is called once per frame
@@ -19,8 +19,8 @@ public partial class CameraPullBackOnCollision : MonoBehaviour
     void OnCollisionEnter()
     {
 
-        CC.smothing = 2;
+        cameraScript.smothing = 2;
         // Each hit multiplies the offset by five, so two hits make it 25 times.
-        CC.offset = CC.offset * 5;
+        cameraScript.offset = cameraScript.offset * 5;
     }
 }

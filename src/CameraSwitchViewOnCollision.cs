@@ -4,16 +4,16 @@ public partial class CameraSwitchViewOnCollision : MonoBehaviour
 {
     public GameObject CAM;
     public GameObject CBM;
-    Camera2 CC;
-    Transform DD;
-    Transform EE;
+    Camera2 cameraScript;
+    Transform cameraTransform;
+    Transform viewTransform;
 
     // Start is called before the first frame update
     void Start()
     {
-        CC = CAM.GetComponent<Camera2>();
-        DD = CAM.GetComponent<Transform>();
-        EE = CBM.GetComponent<Transform>();
+        cameraScript = CAM.GetComponent<Camera2>();
+        cameraTransform = CAM.GetComponent<Transform>();
+        viewTransform = CBM.GetComponent<Transform>();
     }
 
     // Update is called once per frame
@@ -23,10 +23,10 @@ public partial class CameraSwitchViewOnCollision : MonoBehaviour
     }
     void OnCollisionEnter()
     {
-        CC.smothing = 1;
+        cameraScript.smothing = 1;
         // The offset is scaled before adding, so an offset of (1,2,0) becomes (40,20,10).
-        CC.offset = CC.offset * 10 + Vector3.forward * 10 + Vector3.right *30;
+        cameraScript.offset = cameraScript.offset * 10 + Vector3.forward * 10 + Vector3.right *30;
         // The camera takes CBM's rotation once, at the moment of the hit.
-        DD.rotation = EE.rotation;
+        cameraTransform.rotation = viewTransform.rotation;
     }
 }

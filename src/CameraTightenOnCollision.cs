@@ -3,12 +3,12 @@ using UnityEngine;
 public partial class CameraTightenOnCollision : MonoBehaviour
 {
     public GameObject CAM;
-    Camera2 CC;
+    Camera2 cameraScript;
 
     // Start is called before the first frame update
     void Start()
     {
-        CC = CAM.GetComponent<Camera2>();
+        cameraScript = CAM.GetComponent<Camera2>();
     }
 
     // Update is called once per frame
@@ -20,8 +20,8 @@ public partial class CameraTightenOnCollision : MonoBehaviour
     void OnCollisionEnter()
     {
 
-        CC.smothing = 3;
+        cameraScript.smothing = 3;
         // Every hit scales the offset again, so two hits leave 0.16 of it.
-        CC.offset = CC.offset * 0.4f;
+        cameraScript.offset = cameraScript.offset * 0.4f;
     }
 }
