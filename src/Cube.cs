@@ -3,7 +3,7 @@ using UnityEngine;
 public partial class Cube : MonoBehaviour
 {
     public int pressCount;
-    Rigidbody CUBE;
+    Rigidbody cubeRigidbody;
     Transform cubeTransform;
     
     public Cube()
@@ -13,7 +13,7 @@ public partial class Cube : MonoBehaviour
     }
     void Start()
     {
-        CUBE = this.gameObject.GetComponent<Rigidbody>();
+        cubeRigidbody = this.gameObject.GetComponent<Rigidbody>();
         cubeTransform = this.gameObject.GetComponent<Transform>();
         pressCount = 0;
     }
@@ -51,11 +51,11 @@ public partial class Cube : MonoBehaviour
             if (pressCount % 2 == 0)
             {
                 // At 10 units per second.
-                CUBE.MovePosition(cubeTransform.position + Vector3.right * 10.0f * Time.deltaTime);
+                cubeRigidbody.MovePosition(cubeTransform.position + Vector3.right * 10.0f * Time.deltaTime);
             }
             else
             {
-                CUBE.MovePosition(cubeTransform.position + Vector3.forward * 10.0f * Time.deltaTime);
+                cubeRigidbody.MovePosition(cubeTransform.position + Vector3.forward * 10.0f * Time.deltaTime);
             }
             
         }
