@@ -4,8 +4,8 @@ public partial class SECOND : MonoBehaviour
 {
     public Transform targt;
     public Transform tube;
-    int s;
-    Vector3 ofset;
+    int followTriggered;
+    Vector3 offset;
 
     // Start is called before the first frame update
     void Start()
@@ -16,17 +16,16 @@ public partial class SECOND : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(s == 1)
+        if(followTriggered == 1)
         {
-            Vector3 targetCamPos = targt.position + ofset;
-            tube.position = targetCamPos;
+            tube.position = targt.position + offset;
         }
         
     }
     void OnCollisionEnter()
     {
-        s = 1;
+        followTriggered = 1;
         // The gap at the moment of the hit is kept, so tube then moves rigidly with targt.
-        ofset = tube.position - targt.position;
+        offset = tube.position - targt.position;
     }
 }
