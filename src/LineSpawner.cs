@@ -22,11 +22,11 @@ public partial class LineSpawner : MonoBehaviour
         if (cubeScript.pressCount % 2 == 0)
         {
             // A new copy spawns every physics step, and none is removed here.
-            Instantiate(LINE, spawnTransform.transform.position + Vector3.left * 0.45f, this.gameObject.transform.rotation);
+            Instantiate(LINE, spawnTransform.position + Vector3.left * 0.45f, this.gameObject.transform.rotation);
         }
         else
         {
-            Instantiate(L1Ne, spawnTransform.transform.position + Vector3.back * 0.45f, this.gameObject.transform.rotation);
+            Instantiate(L1Ne, spawnTransform.position + Vector3.back * 0.45f, this.gameObject.transform.rotation);
 
         }
 

@@ -21,11 +21,11 @@ public partial class ROOD : MonoBehaviour
         if (cubeScript.pressCount % 2 == 0)
         {
             // Spawns a road piece half a unit below every physics step, and none is removed here.
-            Instantiate(ROO5D, spawnTransform.transform.position + Vector3.down * 0.5f , this.gameObject.transform.rotation );
+            Instantiate(ROO5D, spawnTransform.position + Vector3.down * 0.5f , this.gameObject.transform.rotation );
         }
         else
         {
-            Instantiate(ROO5D, spawnTransform.transform.position + Vector3.down * 0.5f, this.gameObject.transform.rotation );
+            Instantiate(ROO5D, spawnTransform.position + Vector3.down * 0.5f, this.gameObject.transform.rotation );
 
         }
 
